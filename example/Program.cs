@@ -46,7 +46,7 @@ slot.GetComponent<IPointerEnterHandler>().OnPointerEnter(new PointerEventData())
 Show("Hover the slot");
 Click(slot);
 Show("Click the slot");
-Host.Run(1f);
+Host.Run(0.98f);
 Show("The colours come back");
 
 // A mouse click: the button goes down for a frame, and the object under it gets the click.
@@ -73,15 +73,16 @@ void Show(string step)
             state += $", alpha {sprite.color.a:0.00}";
         }
         AudioSource source = o.GetComponent<AudioSource>();
+        int sounds = source?.played.Count ?? 0;
         seen.TryGetValue(o, out (string state, int sounds) before);
         if (before.state != state)
         {
             Console.WriteLine($"   {o.name}: {state}");
         }
-        for (int i = before.sounds; i < (source?.played.Count ?? 0); i++)
+        for (int i = before.sounds; i < sounds; i++)
         {
             Console.WriteLine($"   {o.name} plays {source.played[i].name}");
         }
-        seen[o] = (state, source?.played.Count ?? 0);
+        seen[o] = (state, sounds);
     }
 }
