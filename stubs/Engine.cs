@@ -325,7 +325,6 @@ namespace UnityEngine
     {
         public Color color = new Color(1f, 1f, 1f, 1f);
         public string sortingLayerName = "Default";
-        public Sprite sprite;
     }
 
     /// <summary>A blank placeholder with a name.</summary>
