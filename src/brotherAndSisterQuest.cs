@@ -25,11 +25,13 @@ public class brotherAndSisterQuest : MonoBehaviour
         }
     }
     /// <summary>
-    /// Hides the tab when any collider leaves, while entering only reacts to the player.
+    /// Hides the tab when the player leaves, as entering only reacts to the player.
     /// </summary>
     void OnTriggerExit2D(Collider2D collision)
     {
-       _questTab.SetActive(false);
-        
+        if (collision.tag == "Player")
+        {
+           _questTab.SetActive(false);
+        }
     }
 }

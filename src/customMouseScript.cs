@@ -7,11 +7,12 @@ public class customMouseScript : MonoBehaviour
     private GameObject _mouseAnim;
     [SerializeField]
     private AudioClip _clip;
+    private AudioClip _clickClip;
     void Start()
     {
         // The system cursor is hidden, and this object follows the mouse in world space instead.
         Cursor.visible = false;
-       
+        _clickClip = MakeSubclip(_clip, 1.0f, 1.6f);
     }
    
 
@@ -23,8 +24,8 @@ public class customMouseScript : MonoBehaviour
         if (Input.GetMouseButtonDown(0))
         {
             _mouseAnim.transform.GetComponent<Animator>().SetTrigger("click");
-            // A new clip is built on every click from seconds 1.0 to 1.6 of the source.
-            GetComponent<AudioSource>().PlayOneShot(MakeSubclip(_clip, 1.0f, 1.6f));
+            // The clip built once in Start from seconds 1.0 to 1.6 of the source.
+            GetComponent<AudioSource>().PlayOneShot(_clickClip);
         }
     }
 
