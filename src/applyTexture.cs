@@ -40,10 +40,7 @@ public class applyTexture : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
         {                    
             _tone = _bloodMoon.transform.GetComponent<Volume>();
             // If the profile has no SplitToning override, _splitTone stays null.
-            if (_tone.profile.TryGet<SplitToning>(out SplitToning a))
-            {
-                _splitTone = a;
-            }
+            _tone.profile.TryGet(out _splitTone);
         }
     }
 

@@ -19,11 +19,8 @@ public class restorColors : MonoBehaviour
         // A Vector3 converts to a Vector4 with w = 0, so the fade starts fully transparent.
         _augm = new Vector3(0, 0, 0);
         _volume = _postProcess.GetComponent<UnityEngine.Rendering.Volume>();
-        // _filmGrain is only set if the profile has a FilmGrain override.
-        if (_volume.profile.TryGet<UnityEngine.Rendering.Universal.FilmGrain>(out UnityEngine.Rendering.Universal.FilmGrain b))
-        {
-            _filmGrain = b;
-        }
+        // _filmGrain stays null unless the profile has a FilmGrain override.
+        _volume.profile.TryGet(out _filmGrain);
     }
 
     // Update is called once per frame
