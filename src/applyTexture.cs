@@ -11,7 +11,7 @@ using UnityEngine.Rendering.Universal;
 /// </summary>
 public class applyTexture : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler, IPointerClickHandler
 {
-    private bool _clickedd, _clickedCloud, _clickedCandy, _clickDisk;
+    private bool _clickedGrass, _clickedCloud, _clickedCandy, _clickDisk;
     [SerializeField]
     private ParticleSystem _poof;
     [SerializeField]
@@ -20,7 +20,7 @@ public class applyTexture : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
     private Animator _sunAnimator;
     [SerializeField] private Sprite _default;
     [SerializeField] private Image _slot1;
-    private bool _NatureQuest = true, _candyQuest = true;
+    private bool _natureQuest = true, _candyQuest = true;
     private string[] _hoverDescription = { "Help the sad kid and girl to get rid of the cloud by finding the program that disables it", "sad" };
     public Text description;
     private Volume _tone;
@@ -30,8 +30,8 @@ public class applyTexture : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
     [SerializeField] private AudioClip _pickupableSound;
     void Start()
     {
-        // _sunAnimator is only fetched in build index 2, and clicked() uses it. _splitTone is only
-        // fetched in index 1, and clickCloud() uses it.
+        // _sunAnimator is only fetched in build index 2, and clickedGrass() uses it. _splitTone is
+        // only fetched in index 1, and clickCloud() uses it.
         if (SceneManager.GetActiveScene().buildIndex == 2)
         {
             _sunAnimator = _sun.transform.GetComponent<Animator>();
@@ -49,7 +49,7 @@ public class applyTexture : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
     {
         // Quest text is rewritten every frame while the matching flag is true, so text set
         // elsewhere is overwritten until the flag is cleared.
-        if (SceneManager.GetActiveScene().buildIndex == 2 && _NatureQuest)
+        if (SceneManager.GetActiveScene().buildIndex == 2 && _natureQuest)
         {
             _ActiveQuest.transform.GetComponent<Text>().text = "Active quest:\n\n1- Restore Nature!";
         }
@@ -65,12 +65,12 @@ public class applyTexture : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
         }
     }
     /// <summary>
-    /// The flag is never cleared. Later clicks keep calling clicked(), which only acts while the
-    /// Image shows _grassSprite.
+    /// The flag is never cleared. Later clicks keep calling clickedGrass(), which only acts while
+    /// the Image shows _grassSprite.
     /// </summary>
     public void hasGrass()
     {
-        _clickedd = true;
+        _clickedGrass = true;
     }
 
     public void hasCandy()
@@ -113,7 +113,7 @@ public class applyTexture : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
             Destroy(_congratslvl2, 3f); 
         }
     }
-    private void clicked()
+    private void clickedGrass()
     {
         if (GetComponent<Image>().sprite == _grassSprite)
         {
@@ -131,7 +131,7 @@ public class applyTexture : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
             _ActiveQuest.transform.GetComponent<Text>().text = "Active quest:\n";
             // Clearing the flag stops Update from restoring the scene-2 quest text over the empty
             // header.
-            _NatureQuest = false;           
+            _natureQuest = false;           
             cloud.transform.GetComponent<SpriteRenderer>().sortingLayerName = "LOADING_SCREEN";
             cloud.transform.localScale = new Vector3(2f, 2f, 2f);
             cloud.transform.GetComponent<Animator>().SetTrigger("burst");
@@ -189,9 +189,9 @@ public class applyTexture : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
             GetComponent<AudioSource>().PlayOneShot(_pickupableSound);
             
         }
-        if (_clickedd)
+        if (_clickedGrass)
         {
-            clicked();
+            clickedGrass();
             GetComponent<AudioSource>().PlayOneShot(_pickupableSound);
             
         }
@@ -213,7 +213,7 @@ public class applyTexture : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
     public void OnPointerEnter(PointerEventData eventData)
     {
         // The hint only shows once any item has been armed.
-        if (_clickedd || _clickedCloud || _clickedCandy || _clickDisk)
+        if (_clickedGrass || _clickedCloud || _clickedCandy || _clickDisk)
         {
            description.text = "Click on the icon\nto apply the texture !";
         }
@@ -222,7 +222,7 @@ public class applyTexture : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
 
     public void OnPointerExit(PointerEventData eventData)
     {
-        if (_clickedd || _clickedCloud || _clickedCandy || _clickDisk)
+        if (_clickedGrass || _clickedCloud || _clickedCandy || _clickDisk)
         {
           description.text = "";
         }
