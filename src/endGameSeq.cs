@@ -8,7 +8,7 @@ public class endGameSeq : MonoBehaviour
     // Start is called before the first frame update
     [SerializeField]
     private GameObject _surivtna ,_textFade,_player, _virus;
-    private bool startcour, _ggg;
+    private bool _startSequence, _sequenceDone;
     void Start()
     {
         
@@ -17,13 +17,13 @@ public class endGameSeq : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (startcour)
+        if (_startSequence)
         {
             StartCoroutine("seq");
             // Cleared right after starting, so the sequence runs once per setEnd call.
-            startcour = false;
+            _startSequence = false;
         }
-        if(_ggg && Input.GetMouseButtonDown(0))
+        if(_sequenceDone && Input.GetMouseButtonDown(0))
         {
             // Needs a scene after this one in build settings.
             SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex + 1);
@@ -32,7 +32,7 @@ public class endGameSeq : MonoBehaviour
     }
     public void setEnd()
     {
-        startcour = true;
+        _startSequence = true;
     }
     /// <summary>
     /// About 19.4 s in total, 4 + 8 + 6 + 0.4 + 1, before a click is accepted.
@@ -52,7 +52,7 @@ public class endGameSeq : MonoBehaviour
 
         _virus.SetActive(true);
         yield return new WaitForSeconds(1f);
-        _ggg = true;
+        _sequenceDone = true;
 
         
 
