@@ -9,8 +9,8 @@ public class typeLetterByLetter : MonoBehaviour
     [SerializeField]
     private string _description;
     private char[] _descriptionArray;
-    private int i;
-    private bool _lastSentece, _writeLast, startNow;
+    private int _letterIndex;
+    private bool _lastSentence, _writeLast, startNow;
     private Text _desc;
     void Start()
     {
@@ -27,7 +27,7 @@ public class typeLetterByLetter : MonoBehaviour
     {
         if (startNow)
         {
-            if (!_lastSentece)
+            if (!_lastSentence)
             {
                 StartCoroutine("writeLetters");
             }
@@ -47,10 +47,10 @@ public class typeLetterByLetter : MonoBehaviour
     }
     IEnumerator writeLetters()
     {
-        if (i < _descriptionArray.Length)
+        if (_letterIndex < _descriptionArray.Length)
         {
-            _desc.text += _descriptionArray[i].ToString();
-            i += 1;
+            _desc.text += _descriptionArray[_letterIndex].ToString();
+            _letterIndex += 1;
             yield return new WaitForSeconds(0.9f);
             
         }
@@ -58,7 +58,7 @@ public class typeLetterByLetter : MonoBehaviour
         {
             // Once every letter is written, these flags stop new coroutines and queue the closing
             // line.
-            _lastSentece = true;
+            _lastSentence = true;
             _writeLast = true;
         }
         
