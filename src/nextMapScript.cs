@@ -5,7 +5,7 @@ public class nextMapScript : MonoBehaviour
     // Start is called before the first frame update
     [SerializeField]
     private GameObject _SceneLoader;
-    private bool _loadN;
+    private bool _loadNext;
     private ProgressBarLoading _loadScene;
     void Start()
     {
@@ -13,7 +13,7 @@ public class nextMapScript : MonoBehaviour
     }
     void Update()
     {
-        if (_loadN)
+        if (_loadNext)
         {
             // Once the player has entered, LoadScene is called every frame, because the flag is
             // never cleared.
@@ -24,7 +24,7 @@ public class nextMapScript : MonoBehaviour
     {
         if (collision.tag == "Player")
         {
-            _loadN = true;
+            _loadNext = true;
         }
     }
 }

@@ -6,7 +6,7 @@ public class soundsStartGame : MonoBehaviour
 {
     [SerializeField] private AudioClip[] _birds;
     [SerializeField] private AudioClip _glitches;
-    private bool _playn = true;
+    private bool _canPlayBirds = true;
     private bool _clicked;
 
 
@@ -19,10 +19,10 @@ public class soundsStartGame : MonoBehaviour
     {
         // A sequence that is already running still finishes after a click; the click only stops
         // the next one from starting.
-        if (_playn&&_clicked!=true)
+        if (_canPlayBirds&&_clicked!=true)
         {
             StartCoroutine("playBirds");
-            _playn = false;
+            _canPlayBirds = false;
         }
         if (Input.GetMouseButtonDown(0))
         {
@@ -57,7 +57,7 @@ public class soundsStartGame : MonoBehaviour
         GetComponent<AudioSource>().PlayOneShot(_birds[3]);
         yield return new WaitForSeconds(3);
         // Lets Update start the sequence again.
-        _playn = true;
+        _canPlayBirds = true;
     }
 
 }
