@@ -18,7 +18,7 @@ public class pauseScript : MonoBehaviour, IPointerEnterHandler, IPointerExitHand
     {
         // timeScale is reapplied every frame from gameIsPaused, so values set elsewhere are
         // overwritten.
-        PauseGame();
+        ApplyTimeScale();
     }
     public void pauseGamee()
     {
@@ -28,7 +28,7 @@ public class pauseScript : MonoBehaviour, IPointerEnterHandler, IPointerExitHand
         _pausedText.SetActive(!_pausedText.activeSelf);
 
     }
-    void PauseGame()
+    void ApplyTimeScale()
     {
         if (gameIsPaused)
         {
